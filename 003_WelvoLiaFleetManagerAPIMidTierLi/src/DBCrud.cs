@@ -50,9 +50,9 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
 
         public void Insert(DBWrapper db, T t)
         {
-            using (SqlDataAdapter da = new SqlDataAdapter("select top 1 * from " + _tableName, db.SqlConnection))
+            using (SqlDataAdapter da = new SqlDataAdapter("select top 1 * from " + _tableName, (SqlConnection)db.SqlConnection))
             {
-                da.SelectCommand.Transaction = db.SqlTransaction;
+                da.SelectCommand.Transaction = (SqlTransaction)db.SqlTransaction;
                 using (SqlCommandBuilder cmdBuilder = new SqlCommandBuilder(da))
                 {
                     cmdBuilder.SetAllValues = false;
@@ -76,9 +76,9 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
 
         public void Update(DBWrapper db, T t)
         {
-            using (SqlDataAdapter da = new SqlDataAdapter("select * from " + _tableName + t.GetPrimaryKeyMatchWhereClause(), db.SqlConnection))
+            using (SqlDataAdapter da = new SqlDataAdapter("select * from " + _tableName + t.GetPrimaryKeyMatchWhereClause(), (SqlConnection)db.SqlConnection))
             {
-                da.SelectCommand.Transaction = db.SqlTransaction;
+                da.SelectCommand.Transaction = (SqlTransaction)db.SqlTransaction;
                 using (SqlCommandBuilder cmdBuilder = new SqlCommandBuilder(da))
                 {
                     cmdBuilder.SetAllValues = false;
@@ -106,9 +106,9 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
 
         public void Delete(DBWrapper db, T t)
         {
-            using (SqlDataAdapter da = new SqlDataAdapter("select * from " + _tableName + t.GetPrimaryKeyMatchWhereClause(), db.SqlConnection))
+            using (SqlDataAdapter da = new SqlDataAdapter("select * from " + _tableName + t.GetPrimaryKeyMatchWhereClause(), (SqlConnection)db.SqlConnection))
             {
-                da.SelectCommand.Transaction = db.SqlTransaction;
+                da.SelectCommand.Transaction = (SqlTransaction)db.SqlTransaction;
                 using (SqlCommandBuilder cmdBuilder = new SqlCommandBuilder(da))
                 {
                     cmdBuilder.SetAllValues = false;

@@ -72,7 +72,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
             /// </summary>
             public void Publish<T>(ClientType clientType, int clientIdentifier, T payload)
             {
-                if (clientType != ClientType.Vehicle)
+                if (clientType != ClientType.VEHICLE)
                 {
                     throw new NotSupportedException("FMAPI only supports sending messages to vehicles via MQTT at this time");
                 }

@@ -19,7 +19,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
             return qc;
         }
 
-		public class QuotaInfoTitle : DBClassParent
+		public class QuotaInfoTitle : WelvoLia.CydeVo.Database.DBClassParent
 		{
 			public DateTime TimeStamp { get; set; }
 			public String ServiceType { get; set; }

@@ -8,10 +8,10 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
 
         public static void Create(DBWrapper db, int vehicleID, string category, string reason)
         {
-            db.RunSP("FMAPI_CreateSyncRequest",
+            db.RunSP("FMAPI_CreateSyncRequest", new SPParam[] {
                     SPParamIn.New("@vehicleID", vehicleID),
                     SPParamIn.New("@sApplication", category),
-                    SPParamIn.New("@sReason", reason));
+                    SPParamIn.New("@sReason", reason) });
         }
 
         #pragma warning restore 1591 // justification: internal procedure
