@@ -898,7 +898,7 @@ namespace WelvoLia.CydeVo.Database
                 {
                     if (string.Compare(line.Trim(), "go", StringComparison.InvariantCultureIgnoreCase) == 0 || string.Compare(line.Trim(), "go;", StringComparison.InvariantCultureIgnoreCase) == 0)
                     {
-                        if (sqlScriptLines.Length > 0 && sqlScriptLines != preLines)
+                        if (sqlScriptLines.Length > 0 && sqlScriptLines.Trim() != preLines.Trim())
                         {
                             retVal.Add(sqlScriptLines);
                             sqlScriptLines = "";
@@ -914,7 +914,7 @@ namespace WelvoLia.CydeVo.Database
                 }
 
                 // Keeps the last batch when the script does not end with GO.
-                if (sqlScriptLines.Length > 0 && sqlScriptLines != preLines)
+                if (sqlScriptLines.Length > 0 && sqlScriptLines.Trim() != preLines.Trim())
                 {
                     retVal.Add(sqlScriptLines);
                     sqlScriptLines = "";
