@@ -330,9 +330,9 @@ namespace FMApiNamespace
                 {
                     string errorMsg;
                     int actualRowCnt;
-                    // Row count comes before the generation number here, and the generation number
-                    // is narrowed to int as in the inspections loop.
-                    string locationsXml = _fmapi.GetLocations_v1(_usn, _pwd, "", rowCnt, (int)firstGenerationNumber,
+                    // The generation number comes before the row count, narrowed to int as in the
+                    // inspections loop.
+                    string locationsXml = _fmapi.GetLocations_v1(_usn, _pwd, "", (int)firstGenerationNumber, rowCnt,
                         out errorMsg, out firstGenerationNumber, out actualRowCnt);
                     if (errorMsg.Length > 0)
                     {
