@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Common;
+using System.Data.SqlClient;
 using System.Web.Configuration;
 
 namespace WelvoLia.FleetManagerAPI.MidTierLib {
@@ -30,6 +32,17 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib {
           }
         }
         throw new ExceptionBadConfig("Int_DBConnectionString is not found in Web.config");
+      }
+    }
+
+    /// <summary>
+    /// The provider named by Int_DBConnectionString's providerName, used for the admin database and
+    /// every customer's R-COM database; SqlClient when it names none.
+    /// </summary>
+    public virtual DbProviderFactory DBProviderFactory {
+      get {
+        var s = WebConfigurationManager.ConnectionStrings["Int_DBConnectionString"];
+        return s == null || string.IsNullOrEmpty(s.ProviderName) ? SqlClientFactory.Instance : DbProviderFactories.GetFactory(s.ProviderName);
       }
     }
     #endregion

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
+using System.Data.Common;
 using System.Linq;
 
 using WelvoLia.CydeVo.Database;
@@ -16,6 +16,26 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
         public DBCrud(string tableName)
         {
             _tableName = tableName;
+        }
+
+        /// <summary>
+        /// The adapter and command builder come from the connection's own provider, so the same code
+        /// runs on SqlClient and on any other DbProviderFactory that DBWrapper was given.
+        /// </summary>
+        private static DbDataAdapter CreateAdapter(DBWrapper db, string selectCommandText)
+        {
+            DbDataAdapter da = DbProviderFactories.GetFactory(db.SqlConnection).CreateDataAdapter();
+            da.SelectCommand = db.SqlConnection.CreateCommand();
+            da.SelectCommand.CommandText = selectCommandText;
+            da.SelectCommand.Transaction = db.SqlTransaction;
+            return da;
+        }
+
+        private static DbCommandBuilder CreateCommandBuilder(DbDataAdapter da)
+        {
+            DbCommandBuilder cmdBuilder = DbProviderFactories.GetFactory(da.SelectCommand.Connection).CreateCommandBuilder();
+            cmdBuilder.DataAdapter = da;
+            return cmdBuilder;
         }
 
         public IEnumerable<T> GetAll(DBWrapper db)
@@ -50,13 +70,12 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
 
         public void Insert(DBWrapper db, T t)
         {
-            using (SqlDataAdapter da = new SqlDataAdapter("select top 1 * from " + _tableName, (SqlConnection)db.SqlConnection))
+            using (DbDataAdapter da = CreateAdapter(db, "select top 1 * from " + _tableName))
             {
-                da.SelectCommand.Transaction = (SqlTransaction)db.SqlTransaction;
-                using (SqlCommandBuilder cmdBuilder = new SqlCommandBuilder(da))
+                using (DbCommandBuilder cmdBuilder = CreateCommandBuilder(da))
                 {
                     cmdBuilder.SetAllValues = false;
-                    using (SqlCommand cmd = cmdBuilder.GetInsertCommand(true))
+                    using (DbCommand cmd = cmdBuilder.GetInsertCommand(true))
                     {
                         DataTable dt = new DataTable();
                         da.Fill(dt);
@@ -76,13 +95,12 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
 
         public void Update(DBWrapper db, T t)
         {
-            using (SqlDataAdapter da = new SqlDataAdapter("select * from " + _tableName + t.GetPrimaryKeyMatchWhereClause(), (SqlConnection)db.SqlConnection))
+            using (DbDataAdapter da = CreateAdapter(db, "select * from " + _tableName + t.GetPrimaryKeyMatchWhereClause()))
             {
-                da.SelectCommand.Transaction = (SqlTransaction)db.SqlTransaction;
-                using (SqlCommandBuilder cmdBuilder = new SqlCommandBuilder(da))
+                using (DbCommandBuilder cmdBuilder = CreateCommandBuilder(da))
                 {
                     cmdBuilder.SetAllValues = false;
-                    using (SqlCommand cmd = cmdBuilder.GetUpdateCommand(true))
+                    using (DbCommand cmd = cmdBuilder.GetUpdateCommand(true))
                     {
                         DataTable dt = new DataTable();
                         da.Fill(dt);
@@ -106,13 +124,12 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
 
         public void Delete(DBWrapper db, T t)
         {
-            using (SqlDataAdapter da = new SqlDataAdapter("select * from " + _tableName + t.GetPrimaryKeyMatchWhereClause(), (SqlConnection)db.SqlConnection))
+            using (DbDataAdapter da = CreateAdapter(db, "select * from " + _tableName + t.GetPrimaryKeyMatchWhereClause()))
             {
-                da.SelectCommand.Transaction = (SqlTransaction)db.SqlTransaction;
-                using (SqlCommandBuilder cmdBuilder = new SqlCommandBuilder(da))
+                using (DbCommandBuilder cmdBuilder = CreateCommandBuilder(da))
                 {
                     cmdBuilder.SetAllValues = false;
-                    using (SqlCommand cmd = cmdBuilder.GetDeleteCommand(true))
+                    using (DbCommand cmd = cmdBuilder.GetDeleteCommand(true))
                     {
                         DataTable dt = new DataTable();
                         da.Fill(dt);

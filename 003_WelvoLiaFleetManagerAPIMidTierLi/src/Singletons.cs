@@ -33,7 +33,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
         public virtual UserAccessVehicleFoldersCache UserAccessVehicleFoldersCache { get; protected set; }
         #endregion
         #region Factory methods
-        public virtual DBWrapper CreateDBWrapper(string connStr) { return new DBWrapper(connStr); }
+        public virtual DBWrapper CreateDBWrapper(string connStr) { return new DBWrapper(connStr, ConfigMgr.DBProviderFactory); }
         public virtual string GetRCOMDBConnStr(DBCustomer c)
         {
             if (c.RCOMDBUsn == null)
@@ -42,7 +42,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
         }
         public virtual DBWrapper CreateRCOMDBWrapper(DBCustomer c) 
         { 
-            var db = new DBWrapper(GetRCOMDBConnStr(c));
+            var db = new DBWrapper(GetRCOMDBConnStr(c), ConfigMgr.DBProviderFactory);
             db.SQLCommandTimeout = (c.RCOMDBQueryTimeout == null)? 60 : (int)c.RCOMDBQueryTimeout;
             return db;
         }

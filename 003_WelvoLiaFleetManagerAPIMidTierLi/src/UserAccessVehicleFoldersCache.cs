@@ -8,7 +8,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
     {
         protected override IList<int> LoadFromPersistStore(int cacheId, object customData)
         {
-            using (DBWrapper db = new DBWrapper(Singletons.Instance.ConfigMgr.AdminDBConnStr))
+            using (DBWrapper db = Singletons.Instance.CreateDBWrapper(Singletons.Instance.ConfigMgr.AdminDBConnStr))
             {
                 var vehicleFolders = DBQueryColumn<int>.Run(db, "select VehicleFolderID from CustomersAllowedVehicleFolders where CustomerID=@p",
                                                 SPParamIn.New("@p", cacheId));

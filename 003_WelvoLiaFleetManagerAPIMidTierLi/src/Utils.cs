@@ -13,6 +13,9 @@ using WelvoLia.CydeVo.Logging;
 using log4net;
 using WelvoLia.CydeVo.Database;
 
+// The admin database schema version this library expects (005_WelvoLiaFleetManagerAPIService/Database/AdminDB.sql).
+[assembly: WelvoLia.FleetManagerAPI.MidTierLib.AdminDBVersion(1, 0)]
+
 namespace WelvoLia.FleetManagerAPI.MidTierLib
 {
     public class Utils
@@ -337,7 +340,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
 		}
     }
 
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple=false)]
+    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple=false)]
     public class AdminDBVersionAttribute : System.Attribute
     {
         public AdminDBVersionAttribute(int major, int minor)
