@@ -75,12 +75,19 @@ namespace SqlServerStandIn
             if (proc.Success)
             {
                 string body = Regex.Replace(proc.Groups[3].Value.Trim(), @"^begin\b(.*)\bend$", "$1", I);
-                Inner("insert or replace into __StandInProcedures (Name, Params, Body) values (@n, @p, @b)",
+                Inner("insert or replace into __StandInProcedures (Name, Params, Body, Kind) values (@n, @p, @b, 'P')",
                     new Dictionary<string, object> { { "n", proc.Groups[1].Value }, { "p", proc.Groups[2].Value }, { "b", body } }).ExecuteNonQuery();
                 return;
             }
+            Match function = Regex.Match(sql, @"^\s*create\s+function\s+(?:\[?dbo\]?\.)?\[?(\w+)\]?\s*\((.*?)\)\s*returns\s+.*?\s+as\s+(?:begin\s+)?return\s+(.*?)\s*(?:\bend)?\s*$", I);
+            if (function.Success)
+            {
+                Inner("insert or replace into __StandInProcedures (Name, Params, Body, Kind) values (@n, @p, @b, 'F')",
+                    new Dictionary<string, object> { { "n", function.Groups[1].Value }, { "p", function.Groups[2].Value }, { "b", function.Groups[3].Value } }).ExecuteNonQuery();
+                return;
+            }
             TiesLimit ties;
-            string translated = TSqlTranslator.Translate(sql, name => variables[name.TrimStart('@')], out ties);
+            string translated = TSqlTranslator.Translate(InlineFunctions(sql), name => variables[name.TrimStart('@')], out ties);
             using (SqliteCommand cmd = Inner(translated, variables))
             using (SqliteDataReader r = cmd.ExecuteReader(behavior & (CommandBehavior.SchemaOnly | CommandBehavior.KeyInfo)))
             {
@@ -90,6 +97,29 @@ namespace SqlServerStandIn
                 } while (r.NextResult());
                 affected += Math.Max(r.RecordsAffected, 0);
             }
+        }
+
+        /// <summary>A call of a scalar function that a script created becomes its RETURN expression, its parameters replaced by the arguments.</summary>
+        private string InlineFunctions(string sql)
+        {
+            var functions = new DataTable();
+            using (SqliteCommand cmd = Inner("select Name, Params, Body from __StandInProcedures where Kind='F'", new Dictionary<string, object>()))
+            using (var r = cmd.ExecuteReader()) functions.Load(r);
+            foreach (DataRow f in functions.Rows)
+            {
+                Match call;
+                while ((call = Regex.Match(sql, @"(?:\[?dbo\]?\.)?\[?\b" + f[0] + @"\]?\s*\(", RegexOptions.IgnoreCase)).Success)
+                {
+                    int end = TSqlTranslator.StatementEnd(sql, call.Index + call.Length);
+                    string[] args = SplitTopLevel(sql.Substring(call.Index + call.Length, end - call.Index - call.Length), ',').ToArray();
+                    string[] names = Regex.Matches((string)f[1], @"@(\w+)").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
+                    string body = (string)f[2];
+                    for (int i = 0; i < names.Length && i < args.Length; i++)
+                        body = Regex.Replace(body, "@" + names[i] + @"\b", "(" + args[i].Trim() + ")", RegexOptions.IgnoreCase);
+                    sql = sql.Substring(0, call.Index) + "(" + body + ")" + sql.Substring(end + 1);
+                }
+            }
+            return sql;
         }
 
         private SqliteCommand Inner(string sql, Dictionary<string, object> variables)
@@ -125,7 +155,7 @@ namespace SqlServerStandIn
         {
             string name = Regex.Replace(CommandText, @"^\s*(?:\[?dbo\]?\.)?\[?(\w+)\]?\s*$", "$1", I);
             DataTable proc = new DataTable();
-            using (SqliteCommand cmd = Inner("select Params, Body from __StandInProcedures where Name=@n", new Dictionary<string, object> { { "n", name } }))
+            using (SqliteCommand cmd = Inner("select Params, Body from __StandInProcedures where Name=@n and Kind='P'", new Dictionary<string, object> { { "n", name } }))
             using (var r = cmd.ExecuteReader()) proc.Load(r);
             if (proc.Rows.Count == 0) throw new SqlException("Could not find stored procedure '" + name + "'.");
 

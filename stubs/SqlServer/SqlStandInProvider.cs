@@ -58,8 +58,7 @@ namespace SqlServerStandIn
             Inner.Open();
             using (var pragma = Inner.CreateCommand())
             {
-                pragma.CommandText = "PRAGMA journal_mode=WAL; PRAGMA busy_timeout=30000; " +
-                    "CREATE TABLE IF NOT EXISTS __StandInProcedures (Name TEXT PRIMARY KEY COLLATE NOCASE, Params TEXT, Body TEXT)";
+                pragma.CommandText = CreateIfMissing ? "PRAGMA journal_mode=WAL; CREATE TABLE IF NOT EXISTS __StandInProcedures (Name TEXT PRIMARY KEY COLLATE NOCASE, Params TEXT, Body TEXT, Kind TEXT)" : "PRAGMA busy_timeout=30000";
                 pragma.ExecuteNonQuery();
             }
         }

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="WelvoLia.FleetManagerAPI.Service.FleetManagerAPI, WelvoLiaFleetManagerAPIService" %>
