@@ -28,7 +28,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
                     {
                         // The service type is inferred from whether an assembly whose CodeBase
                         // contains "BTAppService" is loaded.
-                        if (assem.GetName().CodeBase.Contains("BTAppService"))
+                        if ((assem.GetName().CodeBase ?? "").Contains("BTAppService"))
                         {
                             serviceType = "Mobile App JSON Service";
                             break;
