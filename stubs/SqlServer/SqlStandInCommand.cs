@@ -15,7 +15,7 @@ namespace SqlServerStandIn
     public class SqlStandInCommand : DbCommand
     {
         const RegexOptions I = RegexOptions.IgnoreCase | RegexOptions.Singleline;
-        private readonly SqliteCommand parameterHolder = new SqliteCommand();
+        private readonly SqlStandInParameterCollection parameters = new SqlStandInParameterCollection();
 
         public override string CommandText { get; set; }
         public override int CommandTimeout { get; set; }
@@ -24,8 +24,8 @@ namespace SqlServerStandIn
         public override UpdateRowSource UpdatedRowSource { get; set; }
         protected override DbConnection DbConnection { get; set; }
         protected override DbTransaction DbTransaction { get; set; }
-        protected override DbParameterCollection DbParameterCollection { get { return parameterHolder.Parameters; } }
-        protected override DbParameter CreateDbParameter() { return new SqliteParameter(); }
+        protected override DbParameterCollection DbParameterCollection { get { return parameters; } }
+        protected override DbParameter CreateDbParameter() { return new SqlStandInParameter(); }
         public override void Cancel() { }
         public override void Prepare() { }
 
@@ -51,13 +51,13 @@ namespace SqlServerStandIn
         private List<SqlStandInResult> Execute(CommandBehavior behavior, ref int affected)
         {
             var variables = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-            foreach (SqliteParameter p in parameterHolder.Parameters)
+            foreach (DbParameter p in parameters)
                 variables[p.ParameterName.TrimStart('@')] = p.Value;
             var results = new List<SqlStandInResult>();
             if (CommandType == CommandType.StoredProcedure)
             {
                 RunProcedure(variables, results, ref affected);
-                foreach (SqliteParameter p in parameterHolder.Parameters)
+                foreach (DbParameter p in parameters)
                     if (p.Direction != ParameterDirection.Input)
                         p.Value = p.Direction == ParameterDirection.ReturnValue ? 0 : ToDbType(variables[p.ParameterName.TrimStart('@')], p.DbType);
             }

@@ -16,7 +16,7 @@ namespace SqlServerStandIn
 
         public override DbConnection CreateConnection() { return new SqlStandInConnection(); }
         public override DbCommand CreateCommand() { return new SqlStandInCommand(); }
-        public override DbParameter CreateParameter() { return new SqliteParameter(); }
+        public override DbParameter CreateParameter() { return new SqlStandInParameter(); }
         public override DbDataAdapter CreateDataAdapter() { return new SqlStandInDataAdapter(); }
         public override DbCommandBuilder CreateCommandBuilder() { return new SqlStandInCommandBuilder(); }
         public override DbConnectionStringBuilder CreateConnectionStringBuilder() { return new DbConnectionStringBuilder(); }
