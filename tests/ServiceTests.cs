@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Threading;
+using System.Xml;
 using FMApiNamespace;
 using SqlServerStandIn;
 using WelvoLia.CydeVo.Database;
@@ -29,8 +31,14 @@ namespace FleetManagerAPI.Tests
             string root = AdminDatabase.RepoRoot();
             Assert.Equal(0, Program.Main(new[] { "-S", data, "-d", "FleetAdmin", "-i", Path.Combine(root, "005_WelvoLiaFleetManagerAPIService", "Database", "AdminDB.sql") }));
             Assert.Equal(0, Program.Main(new[] { "-S", data, "-d", "RCOM_fleet", "-i", Path.Combine(root, "stubs", "RCOM", "RCOMDB.sql") }));
+            Assert.Equal(0, Program.Main(new[] { "-S", data, "-d", "RCOM_old", "-i", Path.Combine(root, "stubs", "RCOM", "RCOMDB.sql") }));
+            Assert.Equal(0, Program.Main(new[] { "-S", data, "-d", "RCOM_old", "-Q", "CREATE PROCEDURE GetSchemaVersion AS SELECT 0 AS major, 700 AS minor" }));
             AddCustomer("fleet", "pw", 1000);
             AddCustomer("fleet-limited", "pw", 1);
+            AddCustomer("fleet-old", "pw", 1000, "RCOM_old");
+            AddCustomer("fleet-folders", "pw", 1000);
+            Insert("EX_VehicleFolders", new { FolderName = "Depot" });
+            Insert("EX_VehicleFolders", new { FolderName = "Yard" });
 
             var start = new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" {2}", typeof(WebHost.Program).Assembly.Location, Path.Combine(root, "005_WelvoLiaFleetManagerAPIService"), Port))
             { WorkingDirectory = WorkDir, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
@@ -59,10 +67,41 @@ namespace FleetManagerAPI.Tests
             return new DBWrapper(DBUtils.ForgeConnectionStr(Path.Combine(WorkDir, "data"), "RCOM_fleet", null, null), SqlStandInFactory.Instance);
         }
 
-        private void AddCustomer(string name, string pwd, int maxRequests)
+        private void AddCustomer(string name, string pwd, int maxRequests, string rcomDB = "RCOM_fleet")
         {
             using (DBWrapper db = AdminDB())
-                new CustomerDBUtils().InsertCustomer(db, new DBCustomer { Name = name, Password = pwd, Active = true, RCOMDBServerName = "data", RCOMDBName = "RCOM_fleet", QuotaMaxRequestsCount = maxRequests, QuotaMaxRequestsDuration = 1000, QuotaWindowLength = 600 });
+                new CustomerDBUtils().InsertCustomer(db, new DBCustomer { Name = name, Password = pwd, Active = true, RCOMDBServerName = "data", RCOMDBName = rcomDB, QuotaMaxRequestsCount = maxRequests, QuotaMaxRequestsDuration = 1000, QuotaWindowLength = 600 });
+        }
+
+        /// <summary>Adds a row to the customer's R-COM stand-in, as R-COM's own data collection would.</summary>
+        public void Insert(string table, object row)
+        {
+            var values = row.GetType().GetProperties().Select(p => SPParamIn.New("@" + p.Name, p.PropertyType, p.GetValue(row))).ToArray();
+            using (DBWrapper db = RCOMDB())
+                db.ExecuteNonQuery(string.Format("insert into {0} ({1}) values ({2})", table, string.Join(", ", values.Select(v => v.Name.Substring(1))), string.Join(", ", values.Select(v => v.Name))), values);
+        }
+
+        /// <summary>Reads a feed through one of the client's loops until the service says there is no more.</summary>
+        internal static List<XmlDocument> Chunks(Action<FMApiWrapper.NewChunkCB, FMApiWrapper.ErrorCB> loop, out string error)
+        {
+            var chunks = new List<XmlDocument>();
+            string err = null;
+            loop((context, xml, lastRowId, more) => { chunks.Add(xml); return more && chunks.Count < 10; }, (context, serverError, message) => { err = message; return false; });
+            error = err;
+            return chunks;
+        }
+
+        /// <summary>The values of one attribute in every row of the answers.</summary>
+        internal static string[] Values(IEnumerable<XmlDocument> answers, string attribute)
+        {
+            return answers.SelectMany(x => x.SelectNodes("/root/*/row").Cast<XmlNode>()).Select(r => r.Attributes[attribute].Value).ToArray();
+        }
+
+        internal static string[] Values(string answer, string attribute)
+        {
+            var xml = new XmlDocument();
+            xml.LoadXml(answer);
+            return Values(new[] { xml }, attribute);
         }
 
         internal FMApiWrapper Client(string usn, string pwd)
