@@ -76,7 +76,12 @@ namespace FleetManagerAPI.Tests
         /// <summary>Adds a row to the customer's R-COM stand-in, as R-COM's own data collection would.</summary>
         public void Insert(string table, object row)
         {
-            var values = row.GetType().GetProperties().Select(p => SPParamIn.New("@" + p.Name, p.PropertyType, p.GetValue(row))).ToArray();
+            Insert(table, row.GetType().GetProperties().ToDictionary(p => p.Name, p => p.GetValue(row)));
+        }
+
+        public void Insert(string table, IDictionary<string, object> row)
+        {
+            var values = row.Select(p => SPParamIn.New("@" + p.Key, p.Value.GetType(), p.Value)).ToArray();
             using (DBWrapper db = RCOMDB())
                 db.ExecuteNonQuery(string.Format("insert into {0} ({1}) values ({2})", table, string.Join(", ", values.Select(v => v.Name.Substring(1))), string.Join(", ", values.Select(v => v.Name))), values);
         }
@@ -89,6 +94,11 @@ namespace FleetManagerAPI.Tests
             loop((context, xml, lastRowId, more) => { chunks.Add(xml); return more && chunks.Count < 10; }, (context, serverError, message) => { err = message; return false; });
             error = err;
             return chunks;
+        }
+
+        internal static List<XmlDocument> Chunks(Action<FMApiWrapper.GetGPSReadingsNewChunkCB, FMApiWrapper.ErrorCB> loop, out string error)
+        {
+            return Chunks((chunk, fail) => loop((context, xml, startTS, more) => chunk(context, xml, 0, more), fail), out error);
         }
 
         /// <summary>The values of one attribute in every row of the answers.</summary>
