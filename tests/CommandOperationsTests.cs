@@ -60,7 +60,7 @@ namespace FleetManagerAPI.Tests
             client.RemoteReeferConfigQueueEngineStop(9102, "", out error);
             Assert.StartsWith("[Input parameter error][permissionToken not specified]", error);
             using (DBWrapper db = service.RCOMDB())
-                Assert.Equal(0L, db.ExecuteScalar("select count(*) from EX_RCOMDeviceRequests where VehicleID = 9102"));
+                Assert.Equal(0, db.ExecuteScalar("select count(*) from EX_RCOMDeviceRequests where VehicleID = 9102"));
         }
 
         [Fact]
@@ -84,7 +84,7 @@ namespace FleetManagerAPI.Tests
             Assert.Equal(new[] { "ClearAlarms", "Defrost", "EngineStart", "EngineStop", "Pretrip", "DownloadIntellisenseProfiles", "SetFridgeOpMode", "SetIntellisenseProfile" }, commands);
             Assert.Equal(new[] { "opMode=StartStop" }, RunningService.Values(client.GetRCOMDeviceRequestStatus(int.Parse(requests[6]), out error), "Parameters"));
             using (DBWrapper db = service.RCOMDB())
-                Assert.Equal(8L, db.ExecuteScalar("select count(*) from SyncRequests where VehicleID = 9103 and Application = 'RemoteReeferConfig'"));
+                Assert.Equal(8, db.ExecuteScalar("select count(*) from SyncRequests where VehicleID = 9103 and Application = 'RemoteReeferConfig'"));
         }
 
         [Fact]

@@ -264,6 +264,9 @@ namespace SqlServerStandIn
                 Type declared = TSqlTranslator.ClrType(r.GetDataTypeName(i));
                 Type[] seen = rows.Select(v => v[i]).Where(v => !(v is DBNull)).Select(v => v.GetType()).Distinct().ToArray();
                 Type type = declared ?? (seen.Length == 1 ? seen[0] : seen.Length == 0 ? r.GetFieldType(i) : typeof(object));
+                // An undeclared integer (COUNT(*), a literal) is int in SQL Server unless it needs more.
+                if (declared == null && type == typeof(long) && rows.All(v => v[i] is DBNull || (long)v[i] >= int.MinValue && (long)v[i] <= int.MaxValue))
+                    type = typeof(int);
                 result.Table.Columns.Add(UniqueName(result.Table, r.GetName(i)), type);
                 result.Schema.Rows[i]["DataType"] = type;
                 foreach (string part in new[] { "BaseCatalogName", "BaseSchemaName", "BaseServerName" })

@@ -54,13 +54,16 @@ namespace SqlServerStandIn
                 throw new SqlException(string.Format("Cannot open database \"{0}\" requested by the login. The login failed. Login failed for user '{1}'.", catalog, Part(b, "User ID", "UID")));
             Directory.CreateDirectory(Path.GetFullPath(folder));
             TSqlTranslator.RegisterFunctions();
-            Inner = new SqliteConnection("Data Source=" + path + ";Default Timeout=30");
+            // Write-ahead logging lets readers and one writer share the file; every open must name it,
+            // or Mono.Data.Sqlite switches the file back to its default journal.
+            Inner = new SqliteConnection("Data Source=" + path + ";Journal Mode=WAL;Default Timeout=30");
             Inner.Open();
-            using (var pragma = Inner.CreateCommand())
-            {
-                pragma.CommandText = CreateIfMissing ? "PRAGMA journal_mode=WAL; CREATE TABLE IF NOT EXISTS __StandInProcedures (Name TEXT PRIMARY KEY COLLATE NOCASE, Params TEXT, Body TEXT, Kind TEXT)" : "PRAGMA busy_timeout=30000";
-                pragma.ExecuteNonQuery();
-            }
+            if (CreateIfMissing)
+                using (var create = Inner.CreateCommand())
+                {
+                    create.CommandText = "CREATE TABLE IF NOT EXISTS __StandInProcedures (Name TEXT PRIMARY KEY COLLATE NOCASE, Params TEXT, Body TEXT, Kind TEXT)";
+                    create.ExecuteNonQuery();
+                }
         }
 
         private static string Part(DbConnectionStringBuilder b, string key, string synonym)
