@@ -97,6 +97,19 @@ namespace WelvoLia.FleetManagerAPI.Service
             }
         }
 
+        /// <summary>An operation whose answer is its error message: one R-COM procedure run on one id.</summary>
+        private static string RunForId(string operation, string usn, string pwd, string procedure, string idName, int id)
+        {
+            string errorMsg;
+            Run(operation, usn, pwd, out errorMsg, c =>
+            {
+                APIUtils.LogAndValidateParam(id, idName);
+                RunProcedure(c, procedure, SPParamIn.New("@" + idName, id));
+                return "";
+            });
+            return errorMsg;
+        }
+
         [WebMethod]
         public string GetServiceInfo_v1(string usn, string pwd, string options, out string errorMsg)
         {

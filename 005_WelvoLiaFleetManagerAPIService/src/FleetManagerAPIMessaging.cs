@@ -218,14 +218,7 @@ namespace WelvoLia.FleetManagerAPI.Service
         [return: XmlElement("errorMsg")]
         public string DeleteLocation_v1(string usn, string pwd, string options, int locationId)
         {
-            string errorMsg;
-            Run("DeleteLocation_v1", usn, pwd, out errorMsg, c =>
-            {
-                APIUtils.LogAndValidateParam(locationId, "locationId");
-                RunProcedure(c, "EX_DeleteLocation", SPParamIn.New("@locationId", locationId));
-                return "";
-            });
-            return errorMsg;
+            return RunForId("DeleteLocation_v1", usn, pwd, "EX_DeleteLocation", "locationId", locationId);
         }
     }
 }

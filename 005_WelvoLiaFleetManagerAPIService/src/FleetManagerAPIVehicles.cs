@@ -60,14 +60,7 @@ namespace WelvoLia.FleetManagerAPI.Service
         [return: XmlElement("errorMsg")]
         public string DeleteVehicle_v1(string usn, string pwd, string options, int vehicleID)
         {
-            string errorMsg;
-            Run("DeleteVehicle_v1", usn, pwd, out errorMsg, c =>
-            {
-                APIUtils.LogAndValidateParam(vehicleID, "vehicleID");
-                RunProcedure(c, "EX_DeleteVehicle", SPParamIn.New("@vehicleID", vehicleID));
-                return "";
-            });
-            return errorMsg;
+            return RunForId("DeleteVehicle_v1", usn, pwd, "EX_DeleteVehicle", "vehicleID", vehicleID);
         }
 
         [WebMethod]
@@ -224,14 +217,7 @@ namespace WelvoLia.FleetManagerAPI.Service
         [return: XmlElement("errorMsg")]
         public string DeleteDriver_v1(string usn, string pwd, string options, int driverID)
         {
-            string errorMsg;
-            Run("DeleteDriver_v1", usn, pwd, out errorMsg, c =>
-            {
-                APIUtils.LogAndValidateParam(driverID, "driverID");
-                RunProcedure(c, "EX_DeleteDriver", SPParamIn.New("@driverID", driverID));
-                return "";
-            });
-            return errorMsg;
+            return RunForId("DeleteDriver_v1", usn, pwd, "EX_DeleteDriver", "driverID", driverID);
         }
 
         [WebMethod]
@@ -250,14 +236,7 @@ namespace WelvoLia.FleetManagerAPI.Service
         [return: XmlElement("errorMsg")]
         public string RevokePin_v1(string usn, string pwd, string options, int driverID)
         {
-            string errorMsg;
-            Run("RevokePin_v1", usn, pwd, out errorMsg, c =>
-            {
-                APIUtils.LogAndValidateParam(driverID, "driverID");
-                RunProcedure(c, "EX_RevokePin", SPParamIn.New("@driverID", driverID));
-                return "";
-            });
-            return errorMsg;
+            return RunForId("RevokePin_v1", usn, pwd, "EX_RevokePin", "driverID", driverID);
         }
 
         [WebMethod]
