@@ -130,7 +130,7 @@ namespace FleetManagerAPI.Tests
                 using (DBWrapper db = AdminDB())
                 {
                     string result = new HouseKeepingDBUtils().GetCommand(db, id).Result;
-                    if (result != null) return result;
+                    if (result != null && result != "Started") return result;
                 }
             throw new TimeoutException("No result for " + command);
         }
