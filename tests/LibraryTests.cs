@@ -25,6 +25,9 @@ namespace FleetManagerAPI.Tests
                 log.Info("info line");
                 log.Warn("warn line");
                 log.Error("error line");
+                log.Warn("warn with cause", new TimeoutException("broker late"));
+                log.Error("error with cause", new IOException("disk full"));
+                new ConsoleLoggerProvider(LogLevel.Info).GetLogger("fleet").Info("info with cause", new InvalidOperationException("no vehicle"));
             }
             finally { Console.SetOut(saved); }
             string text = sw.ToString();
@@ -32,6 +35,9 @@ namespace FleetManagerAPI.Tests
             Assert.DoesNotContain("info line", text);
             Assert.Contains("fleet: ! warn line", text);
             Assert.Contains("fleet: !!! error line", text);
+            Assert.Contains("fleet: ! warn with cause" + Environment.NewLine + "System.TimeoutException: broker late", text);
+            Assert.Contains("fleet: !!! error with cause" + Environment.NewLine + "System.IO.IOException: disk full", text);
+            Assert.Contains("info with cause" + Environment.NewLine + "System.InvalidOperationException: no vehicle", text);
         }
 
         [Fact]
@@ -45,10 +51,13 @@ namespace FleetManagerAPI.Tests
             ILogger log = ((ILoggerProvider)new FileLoggerProvider(LogLevel.Info, "api", dir, TimeSpan.FromDays(7))).GetLogger();
             log.Info("hello file");
             log.Debug("not written");
+            log.Error("save failed", new IOException("disk full"));
+            log.InfoFormat(null);
             string expected = Path.Combine(dir, string.Format("api-{0:yyyyMMdd}-{1}.log", DateTime.Now, Process.GetCurrentProcess().Id));
             string text = File.ReadAllText(expected);
             Assert.Contains("Info:  hello file", text);
             Assert.DoesNotContain("not written", text);
+            Assert.Contains("Error: save failed" + Environment.NewLine + "System.IO.IOException: disk full", text);
             Assert.False(File.Exists(old));
             Directory.Delete(dir, true);
         }

@@ -71,11 +71,7 @@ namespace WelvoLia.CydeVo.Logging
 
         public ILogger GetLogger(string name)
         {
-            // This renames the shared instance, so every holder of this logger sees the new
-            // prefix.
-            this.name = name;
-
-            return this;
+            return new ConsoleLogger(name, LogLevel);
         }
 
         public ILogger GetLogger()
@@ -93,7 +89,7 @@ namespace WelvoLia.CydeVo.Logging
 
         public virtual void Debug(object message, Exception e)
         {
-            Debug(e);
+            Debug(message + Environment.NewLine + e);
         }
 
         public virtual void DebugFormat(string format, params object[] args)
@@ -105,15 +101,13 @@ namespace WelvoLia.CydeVo.Logging
         {
             if (LogLevel >= LogLevel.Info)
             {
-                // Info bypasses WriteLine, so Info lines never carry the logger name while the
-                // other levels do.
-                Console.WriteLine(message);
+                WriteLine(message);
             }
         }
 
         public virtual void Info(object message, Exception e)
         {
-            Info(e);
+            Info(message + Environment.NewLine + e);
         }
 
         public virtual void InfoFormat(string format, params object[] args)
@@ -131,7 +125,7 @@ namespace WelvoLia.CydeVo.Logging
 
         public virtual void Warn(object message, Exception e)
         {
-            Warn(e);
+            Warn(message + Environment.NewLine + e);
         }
 
         public virtual void WarnFormat(string format, params object[] args)
@@ -161,7 +155,7 @@ namespace WelvoLia.CydeVo.Logging
 
         public virtual void Error(object message, Exception e)
         {
-            Error(e);
+            Error(message + Environment.NewLine + e);
         }
 
         public virtual void ErrorFormat(string format, params object[] args)

@@ -270,9 +270,10 @@ namespace WelvoLia.CydeVo.Logging
             // six characters, e.g. "Info:" becomes "Info: " so message text lines up across
             // levels.
             msg += string.Format(" {0:000} {1} ", GetThreadID(), (GetDebugLevelName(level) + ":").PadRight(6, ' '));
-            // A null args array is replaced by an empty one, so a format with no placeholders
-            // still works; a format with placeholders then throws FormatException.
-            msg += string.Format(format, args ?? new object[0]);
+            // A null format logs an empty message and a null args array is replaced by an empty
+            // one, so a format with no placeholders still works; a format with placeholders then
+            // throws FormatException.
+            msg += string.Format(format ?? string.Empty, args ?? new object[0]);
             return msg;
         }
 
@@ -455,15 +456,13 @@ namespace WelvoLia.CydeVo.Logging
         }
 
         /// <summary>
-        /// Logs the exception at the logging level of Debug. The message is not used.
+        /// Logs the message and the exception at the logging level of Debug.
         /// </summary>
-        /// <param name="message">Not used.</param>
+        /// <param name="message">Message to log before the exception.</param>
         /// <param name="e">Exception to log.</param>
         public void Debug(object message, Exception e)
         {
-            // Only the exception is logged; the message argument is discarded, as in the other
-            // exception overloads below.
-            Log(LogLevel.Debug, e);
+            Log(LogLevel.Debug, message + Environment.NewLine + e);
         }
 
         /// <summary>
@@ -486,13 +485,13 @@ namespace WelvoLia.CydeVo.Logging
         }
 
         /// <summary>
-        /// Logs the exception at the logging level of Error. The message is not used.
+        /// Logs the message and the exception at the logging level of Error.
         /// </summary>
-        /// <param name="message">Not used.</param>
+        /// <param name="message">Message to log before the exception.</param>
         /// <param name="e">Exception to log.</param>
         public void Error(object message, Exception e)
         {
-            Log(LogLevel.Error, e);
+            Log(LogLevel.Error, message + Environment.NewLine + e);
         }
 
         /// <summary>
@@ -515,13 +514,13 @@ namespace WelvoLia.CydeVo.Logging
         }
 
         /// <summary>
-        /// Logs the exception at the logging level of Info. The message is not used.
+        /// Logs the message and the exception at the logging level of Info.
         /// </summary>
-        /// <param name="message">Not used.</param>
+        /// <param name="message">Message to log before the exception.</param>
         /// <param name="e">Exception to log.</param>
         public void Info(object message, Exception e)
         {
-            Log(LogLevel.Info, e);
+            Log(LogLevel.Info, message + Environment.NewLine + e);
         }
 
         /// <summary>
@@ -544,13 +543,13 @@ namespace WelvoLia.CydeVo.Logging
         }
 
         /// <summary>
-        /// Logs the exception at the logging level of Warn. The message is not used.
+        /// Logs the message and the exception at the logging level of Warn.
         /// </summary>
-        /// <param name="message">Not used.</param>
+        /// <param name="message">Message to log before the exception.</param>
         /// <param name="e">Exception to log.</param>
         public void Warn(object message, Exception e)
         {
-            Log(LogLevel.Warn, e);
+            Log(LogLevel.Warn, message + Environment.NewLine + e);
         }
 
         /// <summary>

@@ -93,9 +93,7 @@ namespace WelvoLia.CydeVo.Logging
 
         public virtual void Debug(object message, Exception e)
         {
-            // Only the exception is written; the message is discarded, as in the other exception
-            // overloads below.
-            Debug(e);
+            Debug(message + Environment.NewLine + e);
         }
 
         public virtual void DebugFormat(string format, params object[] args)
@@ -115,7 +113,7 @@ namespace WelvoLia.CydeVo.Logging
 
         public virtual void Info(object message, Exception e)
         {
-            Info(e);
+            Info(message + Environment.NewLine + e);
         }
 
         public virtual void InfoFormat(string format, params object[] args)
@@ -135,7 +133,7 @@ namespace WelvoLia.CydeVo.Logging
 
         public virtual void Warn(object message, Exception e)
         {
-            Warn(e);
+            Warn(message + Environment.NewLine + e);
         }
 
         public virtual void WarnFormat(string format, params object[] args)
@@ -154,7 +152,7 @@ namespace WelvoLia.CydeVo.Logging
 
         public virtual void Error(object message, Exception e)
         {
-            Error(e);
+            Error(message + Environment.NewLine + e);
         }
 
         public virtual void ErrorFormat(string format, params object[] args)
