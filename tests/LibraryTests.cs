@@ -91,6 +91,7 @@ namespace FleetManagerAPI.Tests
             Assert.True(DBUtils.IntegratedSecurityFromConnStr(DBUtils.ForgeConnectionStr("srv", "Fleet", null, null)));
             Assert.Equal("", DBUtils.DatabaseNameFromConnStr(DBUtils.ConnStrToInstanceConnStr(cs)));
             Assert.DoesNotContain("secret", DBUtils.GetLoggableConnectionStr(cs));
+            Assert.DoesNotContain("secret", DBUtils.GetLoggableConnectionStr("Data Source=srv;User ID=sa;Pwd=secret"));
             Assert.Equal("unparsable connection string", DBUtils.GetLoggableConnectionStr("=;="));
         }
 
@@ -101,7 +102,17 @@ namespace FleetManagerAPI.Tests
             File.WriteAllText(path, "create table A (x int)\nGO\n\ngo;\ninsert into A values (1)\nGo\n");
             var batches = DBUtils.LoadScriptSQLCommands("set nocount on", path).ToList();
             File.Delete(path);
-            Assert.Equal(new[] { "set nocount oncreate table A (x int)\r\n", "set nocount on\r\ninsert into A values (1)\r\n" }, batches);
+            Assert.Equal(new[] { "set nocount on\r\ncreate table A (x int)\r\n", "set nocount on\r\ninsert into A values (1)\r\n" }, batches);
+        }
+
+        [Fact]
+        public void DisposeClosesTheConnectionEvenWhenTheRollbackFails()
+        {
+            DBWrapper db = AdminDatabase.Open();
+            db.BeginTransaction();
+            db.SqlConnection.Close();
+            db.Dispose();
+            Assert.Null(db.SqlConnection);
         }
 
         [Fact]

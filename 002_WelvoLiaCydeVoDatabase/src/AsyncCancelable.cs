@@ -15,12 +15,13 @@ namespace WelvoLia.CydeVo.Database
         {
             // Nothing registered means there is nothing to cancel, so the caller learns that no
             // cancel action ran.
-            if (canceller == null || canceller.GetInvocationList().Length == 0)
+            CancelActionDelegate actions = canceller;
+            if (actions == null || actions.GetInvocationList().Length == 0)
             {
                 return false;
             }
 
-            canceller();
+            actions();
 
             return true;
         }

@@ -792,8 +792,8 @@ namespace WelvoLia.CydeVo.Database
     public class DBUtils
     {
         /// <summary>
-        /// Drops Password before the string is logged; a string that cannot be parsed gives a fixed
-        /// text instead of an exception.
+        /// Drops Password (or its alias Pwd) before the string is logged; a string that cannot be
+        /// parsed gives a fixed text instead of an exception.
         /// </summary>
         public static string GetLoggableConnectionStr(string realConnectionString)
         {
@@ -802,6 +802,7 @@ namespace WelvoLia.CydeVo.Database
                 DbConnectionStringBuilder conectionStringBuilder = new DbConnectionStringBuilder();
                 conectionStringBuilder.ConnectionString = realConnectionString;
                 conectionStringBuilder.Remove("Password");
+                conectionStringBuilder.Remove("Pwd");
                 return conectionStringBuilder.ConnectionString;
             }
             catch
@@ -892,7 +893,7 @@ namespace WelvoLia.CydeVo.Database
 
             using (TextReader tr = new StreamReader(scriptPath))
             {
-                string sqlScriptLines = preLines;
+                string sqlScriptLines = preLines + "\r\n";
                 string line;
                 while ((line = tr.ReadLine()) != null)
                 {
@@ -903,8 +904,8 @@ namespace WelvoLia.CydeVo.Database
                             retVal.Add(sqlScriptLines);
                             sqlScriptLines = "";
                         }
-                        // Each later batch starts with preLines and a line break, which the first
-                        // batch does not get.
+                        // Each later batch starts with preLines and a line break, as the first
+                        // batch does.
                         sqlScriptLines = preLines + "\r\n";
                     }
                     else

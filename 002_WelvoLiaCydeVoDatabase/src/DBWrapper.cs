@@ -112,20 +112,25 @@ namespace WelvoLia.CydeVo.Database
                     }
 
                     // Set before the rollback so that a throwing rollback still leaves the object
-                    // marked disposed and is not retried.
+                    // marked disposed and is not retried; the connection is disposed all the same.
                     _IsDisposed = true;
 
-                    if (this._transaction != null)
+                    try
                     {
-                        // Any open transaction is rolled back on dispose, even one nested several
-                        // levels deep.
-                        RollbackTransaction();
+                        if (this._transaction != null)
+                        {
+                            // Any open transaction is rolled back on dispose, even one nested several
+                            // levels deep.
+                            RollbackTransaction();
+                        }
                     }
-
-                    if(this._dbConnection != null)
+                    finally
                     {
-                        this._dbConnection.Dispose();
-                        this._dbConnection = null;
+                        if(this._dbConnection != null)
+                        {
+                            this._dbConnection.Dispose();
+                            this._dbConnection = null;
+                        }
                     }
                 }
             }
@@ -769,6 +774,7 @@ namespace WelvoLia.CydeVo.Database
     public class RecordFieldNotFoundException : KeyNotFoundException
     {
         internal RecordFieldNotFoundException(KeyNotFoundException inner, IDictionary<string, object> row)
+            : base(inner.Message, inner)
         {
             SourceRow = row;
         }
