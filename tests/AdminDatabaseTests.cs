@@ -80,9 +80,12 @@ namespace FleetManagerAPI.Tests
                 Assert.Equal("db-secret", read.RCOMDBPwd);
                 Assert.Equal(Utils.CalculatePasswordSHA1("pw1"), read.Password);
                 Assert.NotEqual("db-secret", db.ExecuteScalar("select RCOMDBPwd from Customers where Id=@id", SPParamIn.New("@id", c.Id)));
+                read.QuotaMaxRequestsCount = 13;
+                dbu.UpdateCustomer(db, read);
+                Assert.Equal(Utils.CalculatePasswordSHA1("pw1"), dbu.GetAllCustomersFromTable(db, false, true).Single(x => x.Id == c.Id).Password);
                 dbu.DeleteCustomer(db, read);
                 Assert.DoesNotContain(dbu.GetAllCustomersFromTable(db, true, true), x => x.Id == c.Id);
-                Assert.Throws<ExceptionOneTimeError>(() => dbu.DeleteCustomer(db, read));
+                Assert.DoesNotContain("db-secret", Assert.Throws<ExceptionOneTimeError>(() => dbu.DeleteCustomer(db, read)).Message);
             }
         }
 
@@ -96,6 +99,9 @@ namespace FleetManagerAPI.Tests
                 DBAdministrator a = dbu.GetByName(db, "ops'lead");
                 Assert.Equal(Utils.CalculatePasswordSHA1("adm"), a.Password);
                 a.Password = "adm2";
+                dbu.Update(db, a);
+                a = dbu.GetByName(db, "ops'lead");
+                Assert.Equal(Utils.CalculatePasswordSHA1("adm2"), a.Password);
                 dbu.Update(db, a);
                 Assert.Equal(Utils.CalculatePasswordSHA1("adm2"), dbu.GetByName(db, "ops'lead").Password);
                 Assert.Null(dbu.GetByName(db, "nobody"));
@@ -128,6 +134,12 @@ namespace FleetManagerAPI.Tests
                 Assert.Equal(0, minor);
                 Utils.CheckAdminDBVersion(db);
             }
+            string script = Path.GetTempFileName();
+            File.WriteAllText(script, "CREATE PROCEDURE GetSchemaVersion AS SELECT 2 AS major, 0 AS minor\nGO\n");
+            Assert.Equal(0, SqlServerStandIn.Program.Main(new[] { "-S", "testdata", "-d", "FleetAdminNewer", "-i", script }));
+            File.Delete(script);
+            using (var newer = new DBWrapper(DBUtils.ForgeConnectionStr("testdata", "FleetAdminNewer", null, null), SqlServerStandIn.SqlStandInFactory.Instance))
+                Assert.Contains("AdminDB major version is not supported", Assert.Throws<ExceptionBadConfig>(() => Utils.CheckAdminDBVersion(newer)).Message);
         }
     }
 }

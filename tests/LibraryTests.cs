@@ -130,6 +130,24 @@ namespace FleetManagerAPI.Tests
         }
     }
 
+    public class MidTierLoggingTests
+    {
+        [Fact]
+        public void LibraryErrorsReachTheServiceLogWithTheirException()
+        {
+            Logger.TraceDebug("log4net configured from the application's config");
+            var memory = new log4net.Appender.MemoryAppender();
+            log4net.Config.BasicConfigurator.Configure(memory);
+            try
+            {
+                Assert.NotNull(Singletons.Instance);
+                LoggerManager.GetLogger().Error("Dispose - caught an exception ", new InvalidOperationException("rollback failed"));
+            }
+            finally { ((log4net.Repository.Hierarchy.Hierarchy)log4net.LogManager.GetRepository()).Root.RemoveAppender(memory); }
+            Assert.Contains(memory.GetEvents(), e => e.RenderedMessage.Contains("Dispose - caught an exception ") && e.RenderedMessage.Contains("rollback failed"));
+        }
+    }
+
     public class MqttPushTests
     {
         [Fact]

@@ -68,7 +68,12 @@ namespace FleetManagerAPI.Tests
         class CountingCache : CacheImplementation<int, string>
         {
             public int Loads;
-            protected override string LoadFromPersistStore(int cacheId, object customData) { Loads++; return cacheId < 0 ? null : "item" + cacheId; }
+            protected override string LoadFromPersistStore(int cacheId, object customData)
+            {
+                Loads++;
+                if (cacheId == 0) throw new InvalidOperationException("database unreachable");
+                return cacheId < 0 ? null : "item" + cacheId;
+            }
             protected override string DeepCopyContainedItem(string keyItem) { return string.Copy(keyItem); }
             protected override int DeepCopyKeyItem(int containedItem) { return containedItem; }
         }
@@ -97,6 +102,19 @@ namespace FleetManagerAPI.Tests
             Assert.Null(cache.GetItem(-5, 60, null, out info));
             Assert.Equal(CacheImplementation<int, string>.ItemInfo.itemNotFound, info);
             Assert.Equal(0, cache.Count);
+        }
+
+        [Fact]
+        public void AFailedLoadLeavesAnEntryThatTheDumpStillWrites()
+        {
+            var cache = new CountingCache();
+            cache.GetItem(1, 60);
+            Assert.Throws<InvalidOperationException>(() => cache.GetItem(0, 60));
+            var sw = new StringWriter();
+            using (var xw = new XmlTextWriter(sw))
+                cache.DumpContents(xw);
+            Assert.Contains("<entry key=\"0\" containedItem=\"null\"", sw.ToString());
+            Assert.Contains("<entry key=\"1\" containedItem=\"item1\"", sw.ToString());
         }
     }
 
@@ -198,6 +216,7 @@ namespace FleetManagerAPI.Tests
             APIUtils.LogAndValidateParamAllowNull(new string[0], "columns");
             APIUtils.LogAndValidateParam(new DateTime(2100, 12, 31), "to");
             APIUtils.LogAndValidateEmail("fleet.ops@example.com", "email");
+            APIUtils.LogAndValidateEmail("ops@depot.fleetcompany.info", "email");
         }
     }
 

@@ -71,7 +71,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib {
     }
 
     public static string LogAndValidateEmail(string p, string paramName) {
-      Regex regex = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$");
+      Regex regex = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.[\\w\\-]+)*\\.\\w{2,})$");
       Match match = regex.Match(p);
       if (match.Success) {
         Logger.TraceInformation("Parameter " + paramName + "=" + p.ToString());

@@ -26,7 +26,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib {
       internal DateTime _lastRequested;
 
       public void DumpContents(XmlWriter xmlWriter) {
-        xmlWriter.WriteAttributeString("containedItem", _containedItem.ToString());
+        xmlWriter.WriteAttributeString("containedItem", _containedItem == null ? "null" : _containedItem.ToString());
         xmlWriter.WriteAttributeString("addedToCache", _addedToCache.ToString("u"));
         xmlWriter.WriteAttributeString("lastRequested", _lastRequested.ToString("u"));
       }

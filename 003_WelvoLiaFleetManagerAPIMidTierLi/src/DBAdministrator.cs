@@ -28,7 +28,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
                 if (pi.Name == nameof(Password))
                 {
                     object val = pi.GetValue(this, null);
-                    if (val != null && val.ToString().Length > 0)
+                    if (val != null && val.ToString().Length > 0 && !val.Equals(dr[pi.Name]))
                     {
                         dr[pi.Name] = val == null ? System.DBNull.Value : (object)Utils.CalculatePasswordSHA1(val.ToString());
                     }

@@ -109,7 +109,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
                         DataRow dr = dt.Rows.Find(t.GetPrimaryKeyColumnValues().ToArray());
                         if (dr == null)
                         {
-                            throw new ExceptionOneTimeError("Update failed, Object was not found in the DB: " + t.ToString());
+                            throw new ExceptionOneTimeError("Update failed, Object was not found in the DB:" + t.GetPrimaryKeyMatchWhereClause());
                         }
                         t.SaveToDataRow(dr);
 
@@ -138,7 +138,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
                         DataRow dr = dt.Rows.Find(t.GetPrimaryKeyColumnValues().ToArray());
                         if (dr == null)
                         {
-                            throw new ExceptionOneTimeError("Delete failed, Object was not found in the DB: " + t.ToString());
+                            throw new ExceptionOneTimeError("Delete failed, Object was not found in the DB:" + t.GetPrimaryKeyMatchWhereClause());
                         }
                         dr.Delete();
 

@@ -77,7 +77,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
                 else if (pi.Name == nameof(Password))
                 {
                     object val = pi.GetValue(this, null);
-                    if (val != null && val.ToString().Length > 0)
+                    if (val != null && val.ToString().Length > 0 && !val.Equals(dr[pi.Name]))
                     {
                         dr[pi.Name] = Utils.CalculatePasswordSHA1(val.ToString());
                     }

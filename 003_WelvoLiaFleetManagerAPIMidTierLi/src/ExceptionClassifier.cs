@@ -62,7 +62,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
             foreach (ExceptionClassification rule in _rules)
             {
                 Regex r = new Regex(rule._regex);
-                if (r.IsMatch(ex.Message) && ex.GetBaseException().GetType().Name == rule._exceptionType)
+                if (r.IsMatch(ex.GetBaseException().Message) && ex.GetBaseException().GetType().Name == rule._exceptionType)
                 {
                     return rule;
                 }

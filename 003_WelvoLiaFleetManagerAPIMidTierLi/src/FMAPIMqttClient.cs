@@ -76,11 +76,15 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
                 {
                     throw new NotSupportedException("FMAPI only supports sending messages to vehicles via MQTT at this time");
                 }
-                // A dropped connection is reopened here with a new id before publishing.
-                if (!FMAPIMqttClient.client.IsConnected)
+                // A dropped connection is reopened here with a new id before publishing; one
+                // thread at a time connects the shared client.
+                lock (FMAPIMqttClient.client)
                 {
-                    var clientdId = "FMAPI_" + DateTime.Now.ToString("yyyyMMddHHmmssffff");
-                    FMAPIMqttClient.ConnectToBroker(clientdId);
+                    if (!FMAPIMqttClient.client.IsConnected)
+                    {
+                        var clientdId = "FMAPI_" + DateTime.Now.ToString("yyyyMMddHHmmssffff");
+                        FMAPIMqttClient.ConnectToBroker(clientdId);
+                    }
                 }
 
                 // Topic for org "acme" and vehicle 42 is "acme/messaging/vehicle/42". The message
@@ -158,7 +162,11 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
             {
                 try
                 {
-                    FMAPIMqttClient.client.Connect(FMAPIMqttClient.client.ClientId);
+                    lock (FMAPIMqttClient.client)
+                    {
+                        if (!FMAPIMqttClient.client.IsConnected)
+                            FMAPIMqttClient.client.Connect(FMAPIMqttClient.client.ClientId);
+                    }
                 }
                 catch
                 {

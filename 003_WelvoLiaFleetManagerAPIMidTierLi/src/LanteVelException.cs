@@ -31,7 +31,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
         {
             get
             {
-                return GetBaseException().Message;
+                return _internalMessage ?? GetBaseException().Message;
             }
 
             set

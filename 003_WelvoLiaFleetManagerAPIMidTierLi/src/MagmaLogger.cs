@@ -11,9 +11,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
     {
         public void Debug(object message, Exception e)
         {
-            // The exception is passed as a format argument, so it appears only if the message
-            // contains {0}.
-            Logger.TraceInformation(message == null ? "" : message.ToString(), e);
+            Logger.TraceInformation(message + Environment.NewLine + e);
         }
 
         public void Debug(object message)
@@ -28,7 +26,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
 
         public void Error(object message, Exception e)
         {
-            Logger.TraceError(message == null ? "" : message.ToString(), e);
+            Logger.TraceError(message + Environment.NewLine + e);
         }
 
         public void Error(object message)
@@ -43,7 +41,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
 
         public void Info(object message, Exception e)
         {
-            Logger.TraceInformation(message == null ? "" : message.ToString(), e);
+            Logger.TraceInformation(message + Environment.NewLine + e);
         }
 
         public void Info(object message)
@@ -58,7 +56,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
 
         public void Warn(object message, Exception e)
         {
-            Logger.TraceWarning(message == null ? "" : message.ToString(), e);       
+            Logger.TraceWarning(message + Environment.NewLine + e);       
         }
 
         public void Warn(object message)
