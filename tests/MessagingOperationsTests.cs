@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
+using System.Web.Services.Protocols;
+using WelvoLia.FleetManagerAPI.MidTierLib;
 using Xunit;
 
 namespace FleetManagerAPI.Tests
@@ -98,8 +102,31 @@ namespace FleetManagerAPI.Tests
             Assert.Null(error);
             Assert.Equal(new[] { "Quay", "Yard B" }, RunningService.Values(chunks, "LocationName"));
             Assert.Equal(new[] { "False", "True" }, RunningService.Values(chunks, "Deleted"));
+            long quayGeneration = long.Parse(RunningService.Values(chunks, "GenerationNumber")[0]);
+            Assert.Equal(new[] { "Yard B" }, RunningService.Values(RunningService.Chunks((ok, fail) => client.GetLocationsLoop(2, quayGeneration, ok, fail), out error), "LocationName"));
             client.CreateLocation("Nowhere", "", "Sites", "", out error);
             Assert.StartsWith("[Input parameter error][polygon not specified]", error);
+        }
+
+        [Fact]
+        public void TheLocationWatchlistAsyncCallsReachTheService()
+        {
+            var saved = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            var errors = new List<Exception>();
+            var done = new CountdownEvent(2);
+            var proxy = client.FleetManagerAPI;
+            proxy.GetLocationWatchlistBreaks_v1Completed += (s, e) => { lock (errors) errors.Add(e.Error); done.Signal(); };
+            proxy.CreateLocationWatchlistForVehicle_v1Completed += (s, e) => { lock (errors) errors.Add(e.Error); done.Signal(); };
+            try
+            {
+                proxy.GetLocationWatchlistBreaks_v1Async("fleet", "pw", new[] { "BreakID" }, "", 0, "breaks");
+                proxy.CreateLocationWatchlistForVehicle_v1Async("fleet", "pw", "", 1, "7", new GeocodeWatch[0], new LocationWatch[0], "watchlist");
+                Assert.True(done.Wait(30000));
+            }
+            finally { SynchronizationContext.SetSynchronizationContext(saved); }
+            // No client command calls these operations, so the service does not offer them: both requests are sent and refused there.
+            Assert.All(errors, e => Assert.IsType<SoapException>(e));
         }
     }
 }

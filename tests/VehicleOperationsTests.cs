@@ -109,9 +109,9 @@ namespace FleetManagerAPI.Tests
             for (int i = 1; i <= 3; i++)
                 service.Insert("EX_VehicleInspections", new { ID = (long)i, GenerationNumber = (long)i, VehicleID = 7003 });
             string error;
-            var chunks = RunningService.Chunks((chunk, fail) => client.GetVehicleInspectionsLoop(2, 0, chunk, fail), out error);
+            var chunks = RunningService.Chunks((chunk, fail) => client.GetVehicleInspectionsLoop(2, 1, chunk, fail), out error);
             Assert.Null(error);
-            Assert.Equal(new[] { "1", "2", "3" }, RunningService.Values(chunks, "ID"));
+            Assert.Equal(new[] { "2", "3" }, RunningService.Values(chunks, "ID"));
             Assert.Equal(2, chunks.Count);
         }
 

@@ -141,7 +141,7 @@ namespace FMApiNamespace
             // A row count below 2 is rejected, as in the other loops.
             if (preferredRowCnt < 2 || newChunkRetrievedCB == null || errorCB == null) throw new ArgumentException("invalid input parameter");
 
-            Int64 firstGenerationNumber = -1;
+            Int64 firstGenerationNumber = generationNumber;
             // rowCnt is never changed, so every request asks for preferredRowCnt rows.
             int rowCnt = preferredRowCnt;
 
@@ -157,8 +157,8 @@ namespace FMApiNamespace
                     string[] inspectionCols = new string[] { "ID", "TimeStamp", "VehicleID", "VehicleName", "DriverID", "DriverName",
                                                              "SafeToDrive", "VehicleInspectionPartID", "Name", "Description", "Valid", "Comment" };
                     // The generation number from the last call is passed back to resume after it.
-                    // It starts at -1 and is narrowed to int here, so values above int.MaxValue
-                    // wrap.
+                    // It starts at the caller's generationNumber and is narrowed to int here, so
+                    // values above int.MaxValue wrap.
                     string readingsXml = _fmapi.GetVehicleInspectionDetails_v1(_usn, _pwd, inspectionCols, "", (int)firstGenerationNumber,
                         rowCnt, out errorMsg, out firstGenerationNumber, out actualRowCnt);
                     if (errorMsg.Length > 0)
@@ -321,7 +321,7 @@ namespace FMApiNamespace
         {
             if (preferredRowCnt < 2 || newChunkRetrievedCB == null || errorCB == null) throw new ArgumentException("invalid input parameter");
 
-            Int64 firstGenerationNumber = -1;
+            Int64 firstGenerationNumber = generationNumber;
             int rowCnt = preferredRowCnt;
 
             while (true)

@@ -1832,12 +1832,12 @@ namespace SampleClient.lantevel.fmapi {
         }
         
         /// <remarks/>
-        public void CreateLocationWatchlistForVehicle_v1Async(string usn, string pwd, string options, int vehicleID, int driverID, WelvoLia.FleetManagerAPI.MidTierLib.GeocodeWatch[] geoCodeWatches, WelvoLia.FleetManagerAPI.MidTierLib.LocationWatch[] locationWatches) {
+        public void CreateLocationWatchlistForVehicle_v1Async(string usn, string pwd, string options, int vehicleID, string driverID, WelvoLia.FleetManagerAPI.MidTierLib.GeocodeWatch[] geoCodeWatches, WelvoLia.FleetManagerAPI.MidTierLib.LocationWatch[] locationWatches) {
             this.CreateLocationWatchlistForVehicle_v1Async(usn, pwd, options, vehicleID, driverID, geoCodeWatches, locationWatches, null);
         }
         
         /// <remarks/>
-        public void CreateLocationWatchlistForVehicle_v1Async(string usn, string pwd, string options, int vehicleID, int driverID, WelvoLia.FleetManagerAPI.MidTierLib.GeocodeWatch[] geoCodeWatches, WelvoLia.FleetManagerAPI.MidTierLib.LocationWatch[] locationWatches, object userState) {
+        public void CreateLocationWatchlistForVehicle_v1Async(string usn, string pwd, string options, int vehicleID, string driverID, WelvoLia.FleetManagerAPI.MidTierLib.GeocodeWatch[] geoCodeWatches, WelvoLia.FleetManagerAPI.MidTierLib.LocationWatch[] locationWatches, object userState) {
             if ((this.CreateLocationWatchlistForVehicle_v1OperationCompleted == null)) {
                 this.CreateLocationWatchlistForVehicle_v1OperationCompleted = new System.Threading.SendOrPostCallback(this.OnCreateLocationWatchlistsForVehicle_v1OperationCompleted);
             }
@@ -1879,7 +1879,7 @@ namespace SampleClient.lantevel.fmapi {
         /// <remarks/>
         public void GetLocationWatchlistBreaks_v1Async(string usn, string pwd, string[] columns, string options, int latestBreakID, object userState) {
             if ((this.GetLocationWatchlistBreaks_v1OperationCompleted == null)) {
-                this.GetLocationWatchlistBreaks_v1OperationCompleted = new System.Threading.SendOrPostCallback(this.GetLocationWatchlistBreaks_v1OperationCompleted);
+                this.GetLocationWatchlistBreaks_v1OperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetLocationWatchlistBreaks_v1OperationCompleted);
             }
             this.InvokeAsync("GetLocationWatchlistBreaks_v1", new object[] {
                         usn,
