@@ -159,7 +159,7 @@ namespace WelvoLia.CydeVo.Logging
             // InnerException repeats each inner exception once per outer level.
             StringBuilder message = new StringBuilder();
             // exceptions
-            for (Exception exceptionCount = ex; exceptionCount != null; exceptionCount = exceptionCount.InnerException)
+            for (Exception exception = ex; exception != null; exception = exception.InnerException)
             {
                 // A separator is added only between entries, so the result has no leading or
                 // trailing newline.
@@ -167,7 +167,7 @@ namespace WelvoLia.CydeVo.Logging
                 {
                     message.AppendLine();
                 }
-                message.Append(exceptionCount.ToString());
+                message.Append(exception.ToString());
             }
             return message.ToString();
         }

@@ -32,14 +32,14 @@ namespace WelvoLia.CydeVo.Logging
         /// Initialises the logger manager with a logger. To switch loggers instantiate the LoggerManager
         /// again with the required provider. Returns the coresponding Logger for the provider passed.
         /// </summary>
-        /// <param name="logger">An implementation of the ILoggerProvider interface.</param>
+        /// <param name="loggerProvider">An implementation of the ILoggerProvider interface.</param>
         /// <param name="name">The name to be used for the logger.</param>
         /// <returns>The logger for the provider passed.</returns>
-        public static ILogger Initialise(ILoggerProvider logger, string name)
+        public static ILogger Initialise(ILoggerProvider loggerProvider, string name)
         {
             // Replaces any earlier provider; loggers already handed out keep writing where they
             // were.
-            _loggerProvider = logger;
+            _loggerProvider = loggerProvider;
             return GetLogger(name);
         }
 
@@ -47,13 +47,13 @@ namespace WelvoLia.CydeVo.Logging
         /// Initialises the logger manager with a logger. To switch loggers instantiate the LoggerManager
         /// again with the required provider. Returns the coresponding Logger for the provider passed.
         /// </summary>
-        /// <param name="logger">An implementation of the ILoggerProvider interface.</param>
+        /// <param name="loggerProvider">An implementation of the ILoggerProvider interface.</param>
         /// <returns>The logger for the provider passed.</returns>
-        public static ILogger Initialise(ILoggerProvider logger)
+        public static ILogger Initialise(ILoggerProvider loggerProvider)
         {
             // Passing an empty name means ConsoleLogger and OutputDebugStringLogger prefix lines
             // with ": " rather than writing unnamed lines.
-            return Initialise(logger, string.Empty);
+            return Initialise(loggerProvider, string.Empty);
         }
 
         /// <summary>
