@@ -143,7 +143,7 @@ namespace WelvoLia.CydeVo.Database
         {
             // With a null type both DB types must be supplied, because ToDbType and ToSqlDbType
             // cannot work from a null type.
-            return new SPParamIn(name, (Type)null, value, dbType, sqlDBType);
+            return new SPParamIn(name, null, value, dbType, sqlDBType);
         }
 
         public static SPParamIn New(string name, DbType? dbType, SqlDbType? sqlDBType, int size, object value)
@@ -934,7 +934,7 @@ namespace WelvoLia.CydeVo.Database
         {
             ValidateConnectionString(connectionString);
 
-            using (SqlConnection cn = new SqlConnection(connectionString.ToString()))
+            using (SqlConnection cn = new SqlConnection(connectionString))
             {
                 cn.Open();
                 // The using block closes the connection anyway; the only aim is to show that it
@@ -984,7 +984,7 @@ namespace WelvoLia.CydeVo.Database
 
                 if (serverRow["InstanceName"] != DBNull.Value)
                 {
-                    serverInstance = string.Format("{0}\\{1}", serverInstance, (string)serverRow["InstanceName"]);
+                    serverInstance = string.Format("{0}\\{1}", serverInstance, serverRow["InstanceName"]);
                 }
                 serverInstances.Add(serverInstance);
             }

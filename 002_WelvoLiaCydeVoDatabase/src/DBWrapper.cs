@@ -72,9 +72,8 @@ namespace WelvoLia.CydeVo.Database
             {
  	            TransactionCount = 0;
                 SQLCommandTimeout = 3600; // 1 hour
-                var connection1 = factory.CreateConnection();
-                connection1.ConnectionString = connStr;
-                _dbConnection = connection1;
+                _dbConnection = factory.CreateConnection();
+                _dbConnection.ConnectionString = connStr;
                 _dbConnection.Open();
             }
             catch(Exception ex)
@@ -340,7 +339,7 @@ namespace WelvoLia.CydeVo.Database
                     {
                         using (var reader = cmd.ExecuteReader())
                         {
-                            var fieldCount = 0;
+                            var rowCount = 0;
                             while (reader.Read())
                             {
                                 // Built again for each row, so the callback may keep the
@@ -364,7 +363,7 @@ namespace WelvoLia.CydeVo.Database
                                     throw new RecordFieldNotFoundException(ex, row);
                                 }
 
-                                fieldCount++;
+                                rowCount++;
                             }
                         }
                     }
