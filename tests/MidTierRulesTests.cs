@@ -74,8 +74,8 @@ namespace FleetManagerAPI.Tests
                 if (cacheId == 0) throw new InvalidOperationException("database unreachable");
                 return cacheId < 0 ? null : "item" + cacheId;
             }
-            protected override string DeepCopyContainedItem(string keyItem) { return string.Copy(keyItem); }
-            protected override int DeepCopyKeyItem(int containedItem) { return containedItem; }
+            protected override string DeepCopyContainedItem(string containedItem) { return string.Copy(containedItem); }
+            protected override int DeepCopyKeyItem(int keyItem) { return keyItem; }
         }
 
         [Fact]

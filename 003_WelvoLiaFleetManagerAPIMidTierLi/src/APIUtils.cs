@@ -74,7 +74,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib {
       Regex regex = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.[\\w\\-]+)*\\.\\w{2,})$");
       Match match = regex.Match(p);
       if (match.Success) {
-        Logger.TraceInformation("Parameter " + paramName + "=" + p.ToString());
+        Logger.TraceInformation("Parameter " + paramName + "=" + p);
       } else {
         throw new ExceptionAPIInputParam("E-mail is not valid. Please check your inputs.");
       }
@@ -362,7 +362,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib {
 
         DataTable dt = null;
         if (usePerformanceHint) {
-          dt = db.ExecuteQuery(Utils.ForgeQuery(viewName, usedColumns, info._columnNames, queryClause, adjustedNumRows, true), args); ;
+          dt = db.ExecuteQuery(Utils.ForgeQuery(viewName, usedColumns, info._columnNames, queryClause, adjustedNumRows, true), args);
         } else {
           // Appended after the caller's clause, so queryClause must not already end with an OPTION
           // clause.

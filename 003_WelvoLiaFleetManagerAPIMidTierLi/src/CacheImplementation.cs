@@ -49,9 +49,9 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib {
     //the returned object should be deep-copied.
     protected abstract TV LoadFromPersistStore(TK cacheId, object customData);
 
-    protected abstract TV DeepCopyContainedItem(TV keyItem);
+    protected abstract TV DeepCopyContainedItem(TV containedItem);
 
-    protected abstract TK DeepCopyKeyItem(TK containedItem);
+    protected abstract TK DeepCopyKeyItem(TK keyItem);
 
     public IDictionary<TK, CacheItem> GetItemsSnapshot() {
       lock (_cacheItems) {
@@ -121,18 +121,18 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib {
     }
 
     //method returns null if item was not found
-    public TV GetItem(TK cacheId, int maxCahceAge) {
-      return GetItem(cacheId, maxCahceAge, null);
+    public TV GetItem(TK cacheId, int maxCacheAge) {
+      return GetItem(cacheId, maxCacheAge, null);
     }
 
-    public TV GetItem(TK cacheId, int maxCahceAge, object loadCustomData) {
+    public TV GetItem(TK cacheId, int maxCacheAge, object loadCustomData) {
       ItemInfo _;
-      return GetItem(cacheId, maxCahceAge, loadCustomData, out _);
+      return GetItem(cacheId, maxCacheAge, loadCustomData, out _);
     }
 
-    public TV GetItem(TK cacheId, int maxCahceAge, object loadCustomData, out ItemInfo itemInfo) {
+    public TV GetItem(TK cacheId, int maxCacheAge, object loadCustomData, out ItemInfo itemInfo) {
       // A negative max age bypasses the cache completely; nothing is read from or stored in it.
-      if (maxCahceAge < 0) {
+      if (maxCacheAge < 0) {
         itemInfo = ItemInfo.directFromPersist;
         return this.LoadFromPersistStore(cacheId, loadCustomData);
       }
@@ -147,14 +147,14 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib {
           TimeSpan ts = DateTime.UtcNow - ci._addedToCache;
           // Freshness is measured from when the item was loaded, not when it was last requested. A
           // max age of 0 always reloads.
-          if (ts.TotalSeconds < maxCahceAge) {
+          if (ts.TotalSeconds < maxCacheAge) {
             // we have an up to date queried item
             itemInfo = ItemInfo.unchangedItemFromMemoryCache;
             ci._lastRequested = DateTime.UtcNow;
             return DeepCopyContainedItem(ci._containedItem);
           } else {
             //Cache Entry is older than the maximum value. Need to reload the item
-            Logger.TraceDebug("Cache Entry for {0} is older ({1}) than the maximum value ({2}).", cacheId, ts.TotalSeconds, maxCahceAge);
+            Logger.TraceDebug("Cache Entry for {0} is older ({1}) than the maximum value ({2}).", cacheId, ts.TotalSeconds, maxCacheAge);
           }
         }
 

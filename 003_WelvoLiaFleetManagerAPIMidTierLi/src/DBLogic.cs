@@ -173,7 +173,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
         /// <param name="cacheUniqueVal">Value unique to your item. Because this method doesn't know what you might want to change in your LoadCustomData() function,
         /// you have to provide this value to differentiate between items based on content.</param>										  
         /// <returns></returns>
-        public string GetItem(OneGoReadCache.OneGoReadData loadCustomData, int maxCahceAge, string cacheUniqueVal)
+        public string GetItem(OneGoReadCache.OneGoReadData loadCustomData, int maxCacheAge, string cacheUniqueVal)
         {
             // The connection string is part of the key, so the same view read from two customer
             // databases gives two entries.
@@ -182,8 +182,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
             CacheImplementation<string, string>.ItemInfo itemInfo;
             // The OneGoReadData passed here is only used when the item has to be loaded; it must
             // describe the same query as the key or the load throws.
-            var cacheContents = _cache.GetItem(cacheId.CacheIdStr, maxCahceAge, loadCustomData, out itemInfo);
-            return cacheContents;
+            return _cache.GetItem(cacheId.CacheIdStr, maxCacheAge, loadCustomData, out itemInfo);
         }
 
         /// <summary>
@@ -195,11 +194,10 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
         /// <param name="itemInfo">Various useful info about the cache entry. In particular this shows if the data is fresh from the
         /// database or now.</param>
         /// <returns></returns>
-        public string GetItem(OneGoReadCache.OneGoReadData loadCustomData, int maxCahceAge, string cacheUniqueVal, out CacheImplementation<string, string>.ItemInfo itemInfo)
+        public string GetItem(OneGoReadCache.OneGoReadData loadCustomData, int maxCacheAge, string cacheUniqueVal, out CacheImplementation<string, string>.ItemInfo itemInfo)
         {
             OneGoReadCacheId cacheId = new OneGoReadCacheId(loadCustomData._viewName, Singletons.Instance.GetRCOMDBConnStr(loadCustomData._dbCustomer), loadCustomData._columns, loadCustomData._options, cacheUniqueVal);
-            var cacheContents = _cache.GetItem(cacheId.CacheIdStr, maxCahceAge, loadCustomData, out itemInfo);
-            return cacheContents;
+            return _cache.GetItem(cacheId.CacheIdStr, maxCacheAge, loadCustomData, out itemInfo);
         }
 
         /// <summary>

@@ -52,8 +52,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
             lock (_lock)
             {
                 ExceptionClassification classification = FindClassification(ex);
-                LanteVelException res = CreateLanteVelException(ex, classification);
-                return res;
+                return CreateLanteVelException(ex, classification);
             }
         }
 

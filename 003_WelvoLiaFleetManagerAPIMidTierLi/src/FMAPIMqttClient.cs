@@ -36,13 +36,13 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
                       new RemoteCertificateValidationCallback(ValidateServerCertificate));
             // The id is "FMAPI_" plus an 18-digit local timestamp down to ten-thousandths of a
             // second, so it differs from one connect attempt to the next.
-            var clientdId = "FMAPI_" + DateTime.Now.ToString("yyyyMMddHHmmssffff");
+            var clientId = "FMAPI_" + DateTime.Now.ToString("yyyyMMddHHmmssffff");
 
             // The handler is attached before the first connect, so a drop straight after
             // connecting still starts the reconnect loop.
             client.ConnectionClosed += client_ConnectionClosed;
 
-            ConnectToBroker(clientdId);
+            ConnectToBroker(clientId);
 
         }
 
@@ -82,8 +82,8 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
                 {
                     if (!FMAPIMqttClient.client.IsConnected)
                     {
-                        var clientdId = "FMAPI_" + DateTime.Now.ToString("yyyyMMddHHmmssffff");
-                        FMAPIMqttClient.ConnectToBroker(clientdId);
+                        var clientId = "FMAPI_" + DateTime.Now.ToString("yyyyMMddHHmmssffff");
+                        FMAPIMqttClient.ConnectToBroker(clientId);
                     }
                 }
 
@@ -113,12 +113,12 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
 
         private static X509Certificate GetClientCert()
         {
-            var caFilePath = ReadStringValue("MqttBrokerClientFilePath", "");
-            Logger.TraceInformation(File.Exists(caFilePath) ? "File exists." : "File does not exist.");
-            if (File.Exists(caFilePath))
+            var clientFilePath = ReadStringValue("MqttBrokerClientFilePath", "");
+            Logger.TraceInformation(File.Exists(clientFilePath) ? "File exists." : "File does not exist.");
+            if (File.Exists(clientFilePath))
             {
-                X509Certificate caCert = X509Certificate.CreateFromCertFile(caFilePath);
-                return caCert;
+                X509Certificate clientCert = X509Certificate.CreateFromCertFile(clientFilePath);
+                return clientCert;
             }
             return null;
         }
@@ -127,11 +127,11 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
         /// Uses a persistent session (clean session false) and a 10-second keep-alive. Only
         /// MqttConnectionException is caught; other exceptions reach the caller.
         /// </summary>
-        private static void ConnectToBroker(string clientdId)
+        private static void ConnectToBroker(string clientId)
         {
             try
             {
-                FMAPIMqttClient.client.Connect(clientdId, ReadStringValue("MqttUserName", "fmapi"), ReadStringValue("MqttPassword", "<mqtt-password>"), false, 10);
+                FMAPIMqttClient.client.Connect(clientId, ReadStringValue("MqttUserName", "fmapi"), ReadStringValue("MqttPassword", "<mqtt-password>"), false, 10);
             }
             catch (MqttConnectionException ex)
             {

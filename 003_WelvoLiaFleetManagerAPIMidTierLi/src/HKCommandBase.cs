@@ -65,9 +65,9 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
                 {
                     UpdateCommandResult(db, Id, lastRes);
                 }
-                catch (Exception exception2)
+                catch (Exception exception)
                 {
-                    Logger.TraceException(exception2);
+                    Logger.TraceException(exception);
                 }
                 return true;
             }

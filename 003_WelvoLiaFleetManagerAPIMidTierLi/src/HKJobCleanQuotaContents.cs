@@ -12,19 +12,16 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
         {
             using (new ScopeLogger("HKJobCleanQuotaContents"))
             {
-                DBWrapper dbAdmin = Singletons.Instance.CreateDBWrapper(Singletons.Instance.ConfigMgr.AdminDBConnStr);
+                using (DBWrapper dbAdmin = Singletons.Instance.CreateDBWrapper(Singletons.Instance.ConfigMgr.AdminDBConnStr))
                 {
-                    using (dbAdmin)
-                    {
-                        CustomerDBUtils dbu = new CustomerDBUtils();
+                    CustomerDBUtils dbu = new CustomerDBUtils();
 
-                        // Get all current customers.
-                        IEnumerable<DBCustomer> tableCustomers = dbu.GetAllCustomersFromView(dbAdmin, true, true);
+                    // Get all current customers.
+                    IEnumerable<DBCustomer> tableCustomers = dbu.GetAllCustomersFromView(dbAdmin, true, true);
 
-                        // The customer list is passed so the quota manager can decide which
-                        // entries are old.
-                        Singletons.Instance.QuotaMgr.CleanUpOldEntries(tableCustomers);
-                    }
+                    // The customer list is passed so the quota manager can decide which
+                    // entries are old.
+                    Singletons.Instance.QuotaMgr.CleanUpOldEntries(tableCustomers);
                 }
             }
         }

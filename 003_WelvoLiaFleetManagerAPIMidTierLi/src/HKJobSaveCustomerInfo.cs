@@ -34,16 +34,16 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
             {
                 // Collect (snapshot) all customers region info from the cache.
                 var cacheCustomers = Singletons.Instance.CustomerMgr._CustomersCache.GetItemsSnapshot();
-                foreach (var entries in cacheCustomers)
+                foreach (var entry in cacheCustomers)
                 {
                     try
                     {
-                        if ((entries.Key == null) || (entries.Value == null))
+                        if ((entry.Key == null) || (entry.Value == null))
                         {
                             Logger.TraceDebug("HKJobSaveCustomerInfo.UpdateCustomersLastLoginTime  entry key or value is null in cache.");
                             continue;
                         }
-                        var cacheCustomer = entries.Value._containedItem;
+                        var cacheCustomer = entry.Value._containedItem;
                         if (cacheCustomer == null)
                         {
                             continue;
@@ -85,38 +85,38 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
             {
                 // Collect (snapshot) all customers login info from the cache.
                 var cacheCustomers = Singletons.Instance.CustomerMgr._CustomersCache.GetItemsSnapshot();
-                foreach (var entries in cacheCustomers)
+                foreach (var entry in cacheCustomers)
                 {
                     try
                     {
-                        if ((entries.Key == null) || (entries.Value == null))
+                        if ((entry.Key == null) || (entry.Value == null))
                         {
                             Logger.TraceDebug("HKJobSaveCustomerInfo.UpdateCustomersLastLoginTime  entry key or value is null in cache.");
                             continue;
                         }
 
                         // Find the cache customer in the database table customers.
-                        DBCustomer tableCustomer = allTableCustomers.Where(loopvar => loopvar.Name == entries.Key).FirstOrDefault();
+                        DBCustomer tableCustomer = allTableCustomers.Where(loopvar => loopvar.Name == entry.Key).FirstOrDefault();
                         if (tableCustomer == null)
                         {
-                            Logger.TraceDebug("HKJobSaveCustomerInfo.UpdateCustomersLastLoginTime  user name({0}) present in CustomersCache not found in db.", entries.Key);
+                            Logger.TraceDebug("HKJobSaveCustomerInfo.UpdateCustomersLastLoginTime  user name({0}) present in CustomersCache not found in db.", entry.Key);
 
                             continue;
                         }
 
                         // A year of 2000 or earlier skips entries that were never requested, such
                         // as those with the default DateTime.
-                        if (entries.Value._lastRequested.Year > 2000)
+                        if (entry.Value._lastRequested.Year > 2000)
                         {
                             // We need to convert the DateTimes to string otherwise floating seconds may introduce error.
                             // We just send them into the db as strings. Need iso "s" format.
-                            if ((tableCustomer.LastLoginTime == null) || (System.Math.Abs((tableCustomer.LastLoginTime.Value - entries.Value._lastRequested).TotalSeconds) > 1.0))
+                            if ((tableCustomer.LastLoginTime == null) || (System.Math.Abs((tableCustomer.LastLoginTime.Value - entry.Value._lastRequested).TotalSeconds) > 1.0))
                             {
-                                Logger.TraceDebug("HKJobSaveCustomerInfo.UpdateCustomerRCOMDBSchemaVersion Different LastLoginTime detected. Cahce:{0} DB:{1} Updating customers table.", entries.Value._lastRequested.ToString(), tableCustomer.LastLoginTime.ToString());
+                                Logger.TraceDebug("HKJobSaveCustomerInfo.UpdateCustomerRCOMDBSchemaVersion Different LastLoginTime detected. Cahce:{0} DB:{1} Updating customers table.", entry.Value._lastRequested.ToString(), tableCustomer.LastLoginTime.ToString());
 
                                 // Update the Customers table(it should happen on RCNETMark2 Admin database so direct db connection should suffice).
                                 db.ExecuteNonQuery("update [dbo].[Customers] SET [LastLoginTime]=@p1 WHERE [Id]=@p2",
-                                    SPParamIn.New<string>("@p1", entries.Value._lastRequested.ToString("s")),
+                                    SPParamIn.New<string>("@p1", entry.Value._lastRequested.ToString("s")),
                                     SPParamIn.New("@p2", tableCustomer.Id));
                             }
                         }

@@ -14,9 +14,8 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
         {
             // EF is not prepared for getting whole datetimes
             string sDatetime = timeStamp.ToString("s").Replace('T', ' ');
-            string qc = (string)db.ExecuteScalar("select QuotaContents from RealTimeInfo where CONVERT(CHAR(19), TimeStamp,120)=@ts",
+            return (string)db.ExecuteScalar("select QuotaContents from RealTimeInfo where CONVERT(CHAR(19), TimeStamp,120)=@ts",
                                                 SPParamIn.New("@ts", sDatetime));
-            return qc;
         }
 
 		public class QuotaInfoTitle : WelvoLia.CydeVo.Database.DBClassParent
@@ -38,10 +37,8 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
 
         public IEnumerable<QuotaInfoTitle> GetAllQuotaInfoTimeStamps(DBWrapper db)
         {
-			IList<QuotaInfoTitle> 
-				l = DBQuery<QuotaInfoTitle>
+			return DBQuery<QuotaInfoTitle>
 						.Run(db, "select [TimeStamp],[ServiceType] from [RealTimeInfo] where QuotaContents.value('count(/root/QuotaMgr)', 'int') > 0 order by [TimeStamp]");
-			return l;
         }
 
         public IEnumerable<DateTime> GetAllRealTimeInfoTimeStamps(DBWrapper db)

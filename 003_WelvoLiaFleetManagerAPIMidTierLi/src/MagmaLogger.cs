@@ -21,7 +21,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
 
         public void DebugFormat(string format, params object[] args)
         {
-            Logger.TraceInformation(format == null ? "" : format.ToString(), args);
+            Logger.TraceInformation(format ?? "", args);
         }
 
         public void Error(object message, Exception e)
@@ -36,7 +36,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
 
         public void ErrorFormat(string format, params object[] args)
         {
-            Logger.TraceError(format == null ? "" : format.ToString(), args);
+            Logger.TraceError(format ?? "", args);
         }
 
         public void Info(object message, Exception e)
@@ -51,7 +51,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
 
         public void InfoFormat(string format, params object[] args)
         {
-            Logger.TraceInformation(format == null ? "" : format.ToString(), args);
+            Logger.TraceInformation(format ?? "", args);
         }
 
         public void Warn(object message, Exception e)
@@ -66,7 +66,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
 
         public void WarnFormat(string format, params object[] args)
         {
-            Logger.TraceWarning(format == null ? "" : format.ToString(), args);
+            Logger.TraceWarning(format ?? "", args);
         }
 
         /// <summary>

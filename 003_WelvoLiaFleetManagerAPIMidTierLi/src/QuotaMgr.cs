@@ -385,8 +385,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
             {
                 lock (_lock)
                 {
-                    Int32 count = _allRequests.Count;
-                    return count;
+                    return _allRequests.Count;
                 }
             }
         }

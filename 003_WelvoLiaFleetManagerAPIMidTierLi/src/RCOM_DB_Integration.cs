@@ -164,8 +164,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
         public virtual RCOMSchemaVersion GetRCOMDBSchemaVersion(DBWrapper rcomdb, DBCustomer c)
         {
             CacheImplementation<Int32, RCOMSchemaVersion>.ItemInfo itemInfo;
-            RCOMSchemaVersion retVal = GetRCOMDBSchemaVersion(rcomdb, c.Id, out itemInfo);
-            return retVal;
+            return GetRCOMDBSchemaVersion(rcomdb, c.Id, out itemInfo);
         }
 
         public virtual RCOMDBInfo GetRCOMDBInfo(DBWrapper db, RCOMSchemaVersion version, string viewName, DBEntityType entityType)
@@ -180,8 +179,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
             CacheImplementation<RCOMDBInfoCache.CacheId, RCOMDBInfo>.ItemInfo itemInfo;
             // Entries expire after RCOMDBViewColumnsMaxAge, and the database wrapper is passed
             // through as custom data for loading.
-            var allowedColumns = _RCOMDBInfoCache.GetItem(cacheId, Singletons.Instance.ConfigMgr.RCOMDBViewColumnsMaxAge, db, out itemInfo);
-            return allowedColumns;
+            return _RCOMDBInfoCache.GetItem(cacheId, Singletons.Instance.ConfigMgr.RCOMDBViewColumnsMaxAge, db, out itemInfo);
         }
 
         protected virtual RCOMSchemaVersion GetRCOMDBSchemaVersion(DBWrapper db, Int32 customerId, out CacheImplementation<Int32, RCOMSchemaVersion>.ItemInfo itemInfo)

@@ -10,20 +10,19 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
         {
             using (DBWrapper db = Singletons.Instance.CreateDBWrapper(Singletons.Instance.ConfigMgr.AdminDBConnStr))
             {
-                var vehicleFolders = DBQueryColumn<int>.Run(db, "select VehicleFolderID from CustomersAllowedVehicleFolders where CustomerID=@p",
+                return DBQueryColumn<int>.Run(db, "select VehicleFolderID from CustomersAllowedVehicleFolders where CustomerID=@p",
                                                 SPParamIn.New("@p", cacheId));
-                return vehicleFolders;
             }
         }
 
-        protected override IList<int> DeepCopyContainedItem(IList<int> keyItem)
+        protected override IList<int> DeepCopyContainedItem(IList<int> containedItem)
         {
-            return new List<int>(keyItem);
+            return new List<int>(containedItem);
         }
 
-        protected override int DeepCopyKeyItem(int containedItem)
+        protected override int DeepCopyKeyItem(int keyItem)
         {
-            return containedItem;
+            return keyItem;
         }
     }
 }

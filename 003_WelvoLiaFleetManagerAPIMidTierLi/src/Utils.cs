@@ -216,7 +216,7 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
             if (queriedColumns.Count() < 1)
                 throw new ExceptionBadCode("number of specified columns cannot be less than 1");
 
-            StringBuilder sb = new StringBuilder(); ;
+            StringBuilder sb = new StringBuilder();
             if (topNumber > 0)
             {
                 sb.Append("select top " + topNumber.ToString());
@@ -257,16 +257,14 @@ namespace WelvoLia.FleetManagerAPI.MidTierLib
         {
             byte[] data = Encoding.Unicode.GetBytes(text);
             SHA1CryptoServiceProvider sha1 = new SHA1CryptoServiceProvider();
-            string hash = BitConverter.ToString(sha1.ComputeHash(data)).Replace("-", "");
-            return hash;
+            return BitConverter.ToString(sha1.ComputeHash(data)).Replace("-", "");
         }
 
         public static string CalculateMD5(string text)
         {
             byte[] data = Encoding.Unicode.GetBytes(text);
             MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
-            string hash = BitConverter.ToString(md5.ComputeHash(data)).Replace("-", "");
-            return hash;
+            return BitConverter.ToString(md5.ComputeHash(data)).Replace("-", "");
         }
 
         // this function is _USED_ in the stored procedures
