@@ -101,7 +101,7 @@ namespace FMApiNamespace
             try
             {
                 // The returned string is dropped; only errorMsg comes back to the caller.
-                string r = _fmapi.AssignPin_v1(_usn, _pwd, "", driverID, pin, out errorMsg);
+                _fmapi.AssignPin_v1(_usn, _pwd, "", driverID, pin, out errorMsg);
             }
             catch (Exception e) { errorMsg = e.Message; }
         }
