@@ -19,7 +19,7 @@ namespace FleetManagerAPI.Tests
             {
                 if (!created)
                 {
-                    string script = Path.Combine(RepoRoot(), "005_WelvoLiaFleetManagerAPIService", "Database", "AdminDB.sql");
+                    string script = Path.Combine(RepoRoot(), "WelvoLiaFleetManagerAPIService", "Database", "AdminDB.sql");
                     if (File.Exists(Path.Combine("testdata", "FleetAdminTests.db"))) File.Delete(Path.Combine("testdata", "FleetAdminTests.db"));
                     Assert.Equal(0, SqlServerStandIn.Program.Main(new[] { "-S", "testdata", "-d", "FleetAdminTests", "-i", script }));
                     created = true;

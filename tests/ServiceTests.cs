@@ -29,7 +29,7 @@ namespace FleetManagerAPI.Tests
             if (Directory.Exists(WorkDir)) Directory.Delete(WorkDir, true);
             string data = Path.Combine(WorkDir, "data");
             string root = AdminDatabase.RepoRoot();
-            Assert.Equal(0, Program.Main(new[] { "-S", data, "-d", "FleetAdmin", "-i", Path.Combine(root, "005_WelvoLiaFleetManagerAPIService", "Database", "AdminDB.sql") }));
+            Assert.Equal(0, Program.Main(new[] { "-S", data, "-d", "FleetAdmin", "-i", Path.Combine(root, "WelvoLiaFleetManagerAPIService", "Database", "AdminDB.sql") }));
             Assert.Equal(0, Program.Main(new[] { "-S", data, "-d", "RCOM_fleet", "-i", Path.Combine(root, "stubs", "RCOM", "RCOMDB.sql") }));
             Assert.Equal(0, Program.Main(new[] { "-S", data, "-d", "RCOM_old", "-i", Path.Combine(root, "stubs", "RCOM", "RCOMDB.sql") }));
             Assert.Equal(0, Program.Main(new[] { "-S", data, "-d", "RCOM_old", "-Q", "CREATE PROCEDURE GetSchemaVersion AS SELECT 0 AS major, 700 AS minor" }));
@@ -40,7 +40,7 @@ namespace FleetManagerAPI.Tests
             Insert("EX_VehicleFolders", new { FolderName = "Depot" });
             Insert("EX_VehicleFolders", new { FolderName = "Yard" });
 
-            var start = new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" {2}", typeof(WebHost.Program).Assembly.Location, Path.Combine(root, "005_WelvoLiaFleetManagerAPIService"), Port))
+            var start = new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" {2}", typeof(WebHost.Program).Assembly.Location, Path.Combine(root, "WelvoLiaFleetManagerAPIService"), Port))
             { WorkingDirectory = WorkDir, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
             host = Process.Start(start);

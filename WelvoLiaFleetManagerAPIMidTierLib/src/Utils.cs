@@ -13,7 +13,7 @@ using WelvoLia.CydeVo.Logging;
 using log4net;
 using WelvoLia.CydeVo.Database;
 
-// The admin database schema version this library expects (005_WelvoLiaFleetManagerAPIService/Database/AdminDB.sql).
+// The admin database schema version this library expects (WelvoLiaFleetManagerAPIService/Database/AdminDB.sql).
 [assembly: WelvoLia.FleetManagerAPI.MidTierLib.AdminDBVersion(1, 0)]
 
 namespace WelvoLia.FleetManagerAPI.MidTierLib
